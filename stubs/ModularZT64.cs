@@ -3,11 +3,12 @@ namespace ModularZT64
 {
     public class USB_ZT
     {
+        const string Serial = "11401010001";
         bool connected;
 
         public int Connect(ref string SN)
         {
-            connected = SN == "11401010001";
+            connected = SN == Serial;
             return connected ? 1 : 0;
         }
 
@@ -21,7 +22,7 @@ namespace ModularZT64
         {
             RetSTR = "";
             if (!connected || string.IsNullOrEmpty(SndSTR)) return 0;
-            RetSTR = SndSTR == ":SN?" ? "SN=11401010001" : "1";
+            RetSTR = SndSTR == ":SN?" ? "SN=" + Serial : "1";
             return 1;
         }
 
